@@ -3,6 +3,7 @@ namespace SettingsDialogs {
     using System.Windows.Forms;
     using System.Data.SqlClient;
     using Persistence;
+    using TORLANEX;
 
     public class Ustawienia : Form {
         /// <summary>
@@ -442,7 +443,7 @@ namespace SettingsDialogs {
                 konfiguracja.Connection.BazaDanych = cbBazyDanych.Text;
                 konfiguracja.Connection.Uzytkownik = tbUzytkownik.Text;
                 konfiguracja.Connection.Haslo = tbHaslo.Text;
-                konfiguracja.Connection.IntegratedSecurity(cbSterownik.Checked);
+                konfiguracja.Connection.SetIntegratedSecurity(cbSterownik.Checked);
 
                 // With no employee selected, Credentials.Uzytkownik is not assigned.
                 if (cbPracownicy.SelectedValue != null)
@@ -470,7 +471,7 @@ namespace SettingsDialogs {
             tbHaslo.Text = konfiguracja.Connection.Haslo;
             // Setting Checked raises CheckedChanged, which enables or disables the user and
             // password boxes to match.
-            cbSterownik.Checked = konfiguracja.Connection.IntegratedSecurity();
+            cbSterownik.Checked = konfiguracja.Connection.IsIntegratedSecurity();
 
             // sprawdzenie połączenia z bazą danych
             NawiazPolaczenie();

@@ -19,7 +19,7 @@ namespace TORLANEX
 		private System.Windows.Forms.PictureBox sourceWarehousePictureBox;
 		private System.Windows.Forms.ComboBox sourceWarehouseComboBox;
 		private System.Windows.Forms.BindingSource sourceWarehouseBindingSource;
-		private System.Data.DataSet dataSet;
+		private TORLANEX.DataSet dataSet;
 		private System.Windows.Forms.DataGridView sourceProductsGrid;
 		private System.Windows.Forms.DataGridView targetProductsGrid;
 		private System.Windows.Forms.GroupBox sourceProductsGroupBox;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
+using SettingsDialogs;
 using Warehouse.Integration;
 
 namespace TORLANEX
@@ -111,7 +112,7 @@ namespace TORLANEX
 			this.dateStatusLabel.Text = DateTime.Now.ToString(Interop.NativeLoader.DecodeStringById(13884), dateTimeFormatInfo) + Interop.NativeLoader.DecodeStringById(13896) + DateTime.Now.ToLongDateString();
 			// On an invalid database the application exits whichever way the dialog closes.
 			// Settings saved there only apply on the next start.
-			if (!this.warehouseService.IsDatabaseValid())
+			if (!this.warehouseService.IsSupportedDatabaseVersion())
 			{
 				MessageBox.Show(Interop.NativeLoader.DecodeStringById(13904) + configStore.Connection.BazaDanych + Interop.NativeLoader.DecodeStringById(14026), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				Ustawienia ustawienia = new Ustawienia();
@@ -524,7 +525,7 @@ namespace TORLANEX
 			this.sourceWarehousePictureBox = new System.Windows.Forms.PictureBox();
 			this.sourceWarehouseComboBox = new System.Windows.Forms.ComboBox();
 			this.sourceWarehouseBindingSource = new System.Windows.Forms.BindingSource(this.components);
-			this.dataSet = new System.Data.DataSet();
+			this.dataSet = new TORLANEX.DataSet();
 			this.sourceProductsGrid = new System.Windows.Forms.DataGridView();
 			this.sourceIdColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.sourceIndexColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();

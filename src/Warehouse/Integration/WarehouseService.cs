@@ -410,7 +410,7 @@ namespace Warehouse.Integration {
 			gt.OperatorHaslo = config.Credentials.Haslo;
 
 			// Otherwise the authentication mode is left at its default.
-			if (config.Connection.UsesSqlAuthentication()) gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaMieszana;
+			if (!config.Connection.IsIntegratedSecurity()) gt.Autentykacja = InsERT.AutentykacjaEnum.gtaAutentykacjaMieszana;
 
 			try {
 				subiektInstance = gt.Uruchom(0, 4) as InsERT.Subiekt;
