@@ -223,7 +223,9 @@ namespace SqlServerStandIn
             }
 
             // The first two are the statement and the parameter declarations; the rest are values.
-            Program.Execute(output, (string)parameters[0].Value, parameters.GetRange(Math.Min(2, parameters.Count), parameters.Count - Math.Min(2, parameters.Count)));
+            string sql = (string)parameters[0].Value;
+            parameters.RemoveRange(0, Math.Min(2, parameters.Count));
+            Program.Execute(output, sql, parameters);
         }
 
         static object ReadValue(BinaryReader reader)
@@ -330,6 +332,7 @@ namespace SqlServerStandIn
     /// <summary>Builds the tokens of one reply, little-endian as TDS wants them.</summary>
     class TokenWriter
     {
+        // TDS types; BigInt only marks a column sent as an 8-byte INTN.
         public const byte Int = 0x26, BigInt = 0x27, Float = 0x6D, NVarChar = 0xE7, VarBinary = 0xA5;
         public const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
         public const ushort SelectCommand = 0xC1;

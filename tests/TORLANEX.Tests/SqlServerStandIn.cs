@@ -20,11 +20,7 @@ namespace TORLANEX.Tests
 
         public SqlServerStandIn()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
+            int port = FreePort();
             ProcessStartInfo start = new ProcessStartInfo("dotnet", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Metadata("SqlServerStandIn"), port, databaseFile, Metadata("Schema")));
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
@@ -39,6 +35,16 @@ namespace TORLANEX.Tests
         public string ConnectionString
         {
             get { return Connection(Server).BuildConnectionString(); }
+        }
+
+        /// <summary>A port on this machine where nothing listens.</summary>
+        internal static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         /// <summary>SQL login settings for the given server, as the settings dialog stores them.</summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Net;
-using System.Net.Sockets;
 using Warehouse.Integration;
 using Xunit;
 
@@ -18,11 +16,7 @@ namespace TORLANEX.Tests
 
         private static string ServerWhereNothingListens()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return SqlServerStandIn.Connection("127.0.0.1," + port).BuildConnectionString();
+            return SqlServerStandIn.Connection("127.0.0.1," + SqlServerStandIn.FreePort()).BuildConnectionString();
         }
 
         [Fact]
