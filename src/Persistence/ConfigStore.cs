@@ -52,8 +52,8 @@ namespace Persistence
             writer.WriteElementString("Serwer", "");
             writer.WriteElementString("Nazwa_bazy", "");
             writer.WriteElementString("Uzywaj_2000", "");
-            writer.WriteElementString("Uzytkownik", Szyfrowanie.Encrypt(""));
-            writer.WriteElementString("Logowanie_sql", "1");
+            writer.WriteElementString("Uzytkownik", "");
+            writer.WriteElementString("Logowanie_sql", Szyfrowanie.Encrypt(""));
             writer.WriteEndElement();
             writer.WriteStartElement("InsERT_GT");
             writer.WriteElementString("Uzytkownik", "20001");

@@ -55,6 +55,16 @@ namespace TORLANEX.Tests
             Assert.Equal(0, store.Credentials.Uzytkownik);
             document.Load(KeptConfigFile.Path);
             Assert.Equal("20001", document.SelectSingleNode("Parametry_polaczenia/InsERT_GT/Uzytkownik").InnerText);
+
+            string defaultFile = File.ReadAllText(KeptConfigFile.Path);
+            ConfigStore reloaded = new ConfigStore();
+            Assert.Equal("", reloaded.Connection.Serwer);
+            Assert.Equal("", reloaded.Connection.BazaDanych);
+            Assert.Equal("", reloaded.Connection.Uzytkownik);
+            Assert.Equal("", reloaded.Connection.Haslo);
+            Assert.True(reloaded.Connection.IsIntegratedSecurity());
+            Assert.Equal(20001, reloaded.Credentials.Uzytkownik);
+            Assert.Equal(defaultFile, File.ReadAllText(KeptConfigFile.Path));
         }
 
         [Fact]
