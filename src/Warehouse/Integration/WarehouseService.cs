@@ -284,8 +284,8 @@ namespace Warehouse.Integration {
 
 						suPozycja = (InsERT.SuPozycja)suDokument.Pozycje.Dodaj(targetProductId); //Dodajemy pozycję na dokumencie
 
-						InsERT.Towar towar2 = menadzerTowarow.WczytajTowar(targetProductId); //Wczytanie towaru zeby dodac jednostke miary podstawowa
-						suPozycja.Jm = towar2.Miary.Podstawowa; //Ustalenie jednostki miary
+						towar = menadzerTowarow.WczytajTowar(targetProductId); //Wczytanie towaru zeby dodac jednostke miary podstawowa
+						suPozycja.Jm = towar.Miary.Podstawowa; //Ustalenie jednostki miary
 						suPozycja.IloscJm = quantity; //Ustalenie ilości
 						// The receipt price is read from the saved issue, so the issue must be
 						// written first; issueDocumentId exists only after its Zapisz.
