@@ -83,7 +83,7 @@ namespace Persistence
             // Any value other than "0" turns integrated security on, including the empty value the
             // default file contains.
             oNode = oDocument.SelectSingleNode("Parametry_polaczenia/Baza_danych/Uzywaj_2000");
-            Connection.SetIntegratedSecurity((oNode.InnerText == "0") ? false : true);
+            Connection.SetIntegratedSecurity(oNode.InnerText != "0");
 
             oNode = oDocument.SelectSingleNode("Parametry_polaczenia/InsERT_GT/Uzytkownik");
             // A non-numeric value throws here, and in the constructor that leads to the file being

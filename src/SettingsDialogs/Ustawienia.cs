@@ -453,7 +453,7 @@ namespace SettingsDialogs {
                 konfiguracja.SaveConfig();
             }
             catch (Exception ex) {
-                MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Save carries DialogResult.OK, so without this reset the dialog would close even
                 // though validation or saving failed.
                 this.DialogResult = DialogResult.None;

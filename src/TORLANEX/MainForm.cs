@@ -33,7 +33,7 @@ namespace TORLANEX
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -73,15 +73,15 @@ namespace TORLANEX
 				serwer = configStore.Connection.Serwer;
 				bazaDanych = configStore.Connection.BazaDanych;
 			}
-			string text = configStore.Connection.BuildConnectionString();
-			bool flag = Warehouse.Integration.WarehouseService.TestConnection(text);
+			string connectionString = configStore.Connection.BuildConnectionString();
+			bool connected = WarehouseService.TestConnection(connectionString);
 			// The first failure gets its own message. Later failures inside the loop show a
 			// different one.
-			if (!flag)
+			if (!connected)
 			{
 				MessageBox.Show(Interop.NativeLoader.DecodeStringById(13420), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			while (!flag)
+			while (!connected)
 			{
 				Ustawienia ustawienia = new Ustawienia();
 				if (ustawienia.ShowDialog() != DialogResult.OK)
@@ -90,16 +90,16 @@ namespace TORLANEX
 					return;
 				}
 				configStore = new Persistence.ConfigStore();
-				text = configStore.Connection.BuildConnectionString();
-				flag = Warehouse.Integration.WarehouseService.TestConnection(text);
-				if (!flag)
+				connectionString = configStore.Connection.BuildConnectionString();
+				connected = WarehouseService.TestConnection(connectionString);
+				if (!connected)
 				{
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(13606), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			// The service gets the form's DataSet, which the combo boxes and grids are bound to
 			// through their binding sources.
-			this.warehouseService = new Warehouse.Integration.WarehouseService(text, this.dataSet, configStore);
+			this.warehouseService = new WarehouseService(connectionString, this.dataSet, configStore);
 			this.Text = string.Format(Interop.NativeLoader.DecodeStringById(13792), new object[]
 			{
 				this.warehouseService.GetServerInfo(),
@@ -125,7 +125,7 @@ namespace TORLANEX
 			}
 			this.warehouseService.LoadWarehouses();
 			this.warehouseService.LoadCategories();
-			GoodsExchange.SwapSettings swapSettings = new GoodsExchange.SwapSettings(text);
+			GoodsExchange.SwapSettings swapSettings = new GoodsExchange.SwapSettings(connectionString);
 			swapSettings.LoadValues();
 			// A stored value of zero or less means nothing was saved. Product loading is switched
 			// off while the source warehouse is restored, so its SelectedIndexChanged does not
@@ -160,7 +160,7 @@ namespace TORLANEX
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace TORLANEX
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace TORLANEX
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -220,32 +220,32 @@ namespace TORLANEX
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(14398), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				int num = 0;
-				int num2 = 0;
-				int index = 0;
-				int index2 = 0;
-				string text = "";
-				string text2 = "";
+				int sourceProductId = 0;
+				int targetProductId = 0;
+				int sourceRowIndex = 0;
+				int targetRowIndex = 0;
+				string sourceProductName = "";
+				string targetProductName = "";
 				// The grids have MultiSelect off, so these loops see at most one row. If nothing
 				// is selected the id stays 0 and is rejected below.
 				for (int i = 0; i < this.sourceProductsGrid.SelectedRows.Count; i++)
 				{
-					num = (int)this.sourceProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14490)].Value;
-					text = this.sourceProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14552)].Value.ToString();
-					index = this.sourceProductsGrid.SelectedRows[i].Index;
+					sourceProductId = (int)this.sourceProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14490)].Value;
+					sourceProductName = this.sourceProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14552)].Value.ToString();
+					sourceRowIndex = this.sourceProductsGrid.SelectedRows[i].Index;
 				}
 				for (int i = 0; i < this.targetProductsGrid.SelectedRows.Count; i++)
 				{
-					num2 = (int)this.targetProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14620)].Value;
-					text2 = this.targetProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14684)].Value.ToString();
-					index2 = this.targetProductsGrid.SelectedRows[i].Index;
+					targetProductId = (int)this.targetProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14620)].Value;
+					targetProductName = this.targetProductsGrid.SelectedRows[i].Cells[Interop.NativeLoader.DecodeStringById(14684)].Value.ToString();
+					targetRowIndex = this.targetProductsGrid.SelectedRows[i].Index;
 				}
-				if (num == 0)
+				if (sourceProductId == 0)
 				{
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(14754), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				if (num2 == 0)
+				if (targetProductId == 0)
 				{
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(14820), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
@@ -254,10 +254,10 @@ namespace TORLANEX
 				// confirmation.
 				System.Globalization.NumberFormatInfo numberFormatInfo = new System.Globalization.NumberFormatInfo();
 				numberFormatInfo.NumberDecimalSeparator = Interop.NativeLoader.DecodeStringById(14886);
-				decimal num3;
+				decimal quantity;
 				try
 				{
-					num3 = Convert.ToDecimal(this.quantityTextBox.Text, numberFormatInfo);
+					quantity = Convert.ToDecimal(this.quantityTextBox.Text, numberFormatInfo);
 				}
 				catch
 				{
@@ -271,7 +271,7 @@ namespace TORLANEX
 					return;
 				}
 				// Zero and negative quantities are rejected.
-				if (num3 <= 0m)
+				if (quantity <= 0m)
 				{
 					this.quantityTextBox.Select();
 					this.quantityToolTip.Active = false;
@@ -280,25 +280,24 @@ namespace TORLANEX
 					this.quantityToolTip.Show(Interop.NativeLoader.DecodeStringById(14940), this.quantityTextBox);
 					return;
 				}
-				if (MessageBox.Show(Interop.NativeLoader.DecodeStringById(15006) + text + Interop.NativeLoader.DecodeStringById(15050) + text2 + Interop.NativeLoader.DecodeStringById(15078) + num3.ToString(numberFormatInfo) + Interop.NativeLoader.DecodeStringById(15104), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if (MessageBox.Show(Interop.NativeLoader.DecodeStringById(15006) + sourceProductName + Interop.NativeLoader.DecodeStringById(15050) + targetProductName + Interop.NativeLoader.DecodeStringById(15078) + quantity.ToString(numberFormatInfo) + Interop.NativeLoader.DecodeStringById(15104), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					string text3 = "";
-					string text4 = "";
+					string issueNumber = "";
+					string receiptNumber = "";
 					// The numbers of the created issue and receipt documents come back through the
 					// out parameters.
-					this.warehouseService.CreateWarehouseDocuments((int)this.sourceWarehouseComboBox.SelectedValue, num, num2, num3, (int)this.issueWarehouseComboBox.SelectedValue, (int)this.receiptWarehouseComboBox.SelectedValue, this.issueNotesTextBox.Text, this.receiptNotesTextBox.Text, out text3, out text4);
-					string text5 = string.Format(Interop.NativeLoader.DecodeStringById(15110), text3, text4);
-					MessageBox.Show(text5, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					this.warehouseService.CreateWarehouseDocuments((int)this.sourceWarehouseComboBox.SelectedValue, sourceProductId, targetProductId, quantity, (int)this.issueWarehouseComboBox.SelectedValue, (int)this.receiptWarehouseComboBox.SelectedValue, this.issueNotesTextBox.Text, this.receiptNotesTextBox.Text, out issueNumber, out receiptNumber);
+					MessageBox.Show(string.Format(Interop.NativeLoader.DecodeStringById(15110), issueNumber, receiptNumber), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.RefreshProducts();
 					// The selection is restored by row position, not by product id. An index past
 					// the reloaded rows throws and is reported by the catch below.
-					this.sourceProductsGrid.Rows[index].Selected = true;
-					this.targetProductsGrid.Rows[index2].Selected = true;
+					this.sourceProductsGrid.Rows[sourceRowIndex].Selected = true;
+					this.targetProductsGrid.Rows[targetRowIndex].Selected = true;
 				}
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			finally
 			{
@@ -363,8 +362,7 @@ namespace TORLANEX
 			try
 			{
 				Persistence.ConfigStore configStore = new Persistence.ConfigStore();
-				bool flag = Warehouse.Integration.WarehouseService.TestConnection(configStore.Connection.BuildConnectionString());
-				if (flag)
+				if (WarehouseService.TestConnection(configStore.Connection.BuildConnectionString()))
 				{
 					GoodsExchange.SwapSettings swapSettings = new GoodsExchange.SwapSettings(configStore.Connection.BuildConnectionString());
 					swapSettings.LoadValues();
@@ -385,7 +383,7 @@ namespace TORLANEX
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 

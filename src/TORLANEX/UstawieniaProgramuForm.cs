@@ -38,7 +38,7 @@ namespace TORLANEX
 
             oConfigFromDB.LoadValues();
 
-            this.nrDniDoCenStalych.Value = (decimal)oConfigFromDB.Limits.DniDoCenStalych;
+            this.nrDniDoCenStalych.Value = oConfigFromDB.Limits.DniDoCenStalych;
         }
         void bAkceptuj_Click(object sender, EventArgs e)
         {
@@ -56,7 +56,7 @@ namespace TORLANEX
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), Application.ProductName,
+                MessageBox.Show(ex.Message, Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The button's DialogResult is OK, which would close the dialog; None keeps it
                 // open so the user can correct the value or cancel.

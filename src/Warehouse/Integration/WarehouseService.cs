@@ -92,7 +92,7 @@ namespace Warehouse.Integration {
 				connection.Open();
 
 				SqlCommand command = new SqlCommand(NativeLoader.DecodeStringById(3288), connection);
-				command.Parameters.Add(NativeLoader.DecodeStringById(3440), System.Data.SqlDbType.Int).Value = id;
+				command.Parameters.Add(NativeLoader.DecodeStringById(3440), SqlDbType.Int).Value = id;
 
 				// Returned as is when no row matches the id.
 				string name = NativeLoader.DecodeStringById(3454);
@@ -205,8 +205,8 @@ namespace Warehouse.Integration {
 				decimal availableQuantity = 0;
 
 				SqlCommand command = new SqlCommand(NativeLoader.DecodeStringById(5886), connection);
-				command.Parameters.Add(NativeLoader.DecodeStringById(6048), System.Data.SqlDbType.Int).Value = sourceProductId;
-				command.Parameters.Add(NativeLoader.DecodeStringById(6070), System.Data.SqlDbType.Int).Value = warehouseId;
+				command.Parameters.Add(NativeLoader.DecodeStringById(6048), SqlDbType.Int).Value = sourceProductId;
+				command.Parameters.Add(NativeLoader.DecodeStringById(6070), SqlDbType.Int).Value = warehouseId;
 
 				using (SqlDataReader reader = command.ExecuteReader()) {
 					if (reader.Read()) {
@@ -415,11 +415,10 @@ namespace Warehouse.Integration {
 			try {
 				subiektInstance = gt.Uruchom(0, 4) as InsERT.Subiekt;
 			}
-			catch (System.Runtime.InteropServices.COMException ex) {
-				int errorCode = ex.ErrorCode;
+			catch (COMException ex) {
 				// This one COM code gets its own message; any other keeps only the text of the COM
 				// error.
-				if (errorCode == -2147216597) {
+				if (ex.ErrorCode == -2147216597) {
 					throw new Exception(NativeLoader.DecodeStringById(7154));
 				}
 				else {
