@@ -18,14 +18,12 @@ namespace Warehouse.Integration {
 		private InsERT.Subiekt subiekt = null;
 		private ConfigStore config;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public WarehouseService(string connectionString, TORLANEX.DataSet dataSet, ConfigStore config) {
 			this.connectionString = connectionString;
 			this.dataSet = dataSet;
 			this.config = config;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool TestConnection(string connectionString) {
 			// An empty string returns false without trying to connect.
 			if (connectionString == "") return false;
@@ -44,7 +42,6 @@ namespace Warehouse.Integration {
 			return true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool IsSupportedDatabaseVersion() {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -64,7 +61,6 @@ namespace Warehouse.Integration {
 			return false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetServerInfo() {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -77,7 +73,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetServerName() {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -86,7 +81,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetNameById(int id) {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -123,7 +117,6 @@ namespace Warehouse.Integration {
 			else return false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadWarehouses() {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -137,7 +130,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadCategories() {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -149,7 +141,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadPeriods() {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -161,7 +152,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LoadProducts(int warehouseId) {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open(); //Połączenie zostaje otwarte
@@ -175,7 +165,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetConnectionString() {
 			return connectionString;
 		}
@@ -186,7 +175,6 @@ namespace Warehouse.Integration {
 		/// other. Each document is saved on its own, so an error after the issue is saved leaves
 		/// that issue in place.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CreateWarehouseDocuments(int warehouseId, int sourceProductId, int targetProductId, decimal quantity, int issueCategoryId, int receiptCategoryId, string issueRemarks, string receiptRemarks, out string issueNumber, out string receiptNumber) {
 			issueNumber = ""; //przychód
 			receiptNumber = ""; //rozchód
@@ -352,7 +340,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetDocumentNumber(int documentId) {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -364,7 +351,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private decimal GetDocumentPrice(int documentId) {
 			using (SqlConnection connection = new SqlConnection(connectionString)) {
 				connection.Open();
@@ -375,7 +361,6 @@ namespace Warehouse.Integration {
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private InsERT.Subiekt CreateSubiekt() {
 			// User id 0 means no operator is set; stops before any connection is opened.
 			if (config.Credentials.Uzytkownik == 0) {
