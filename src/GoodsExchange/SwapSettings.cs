@@ -12,9 +12,9 @@ namespace GoodsExchange
     class SwapSettings
     {
         private string connectionString;
-        public int FirstValue;
-        public int SecondValue;
-        public int ThirdValue;
+        public int SourceWarehouseId;
+        public int IssueCategoryId;
+        public int ReceiptCategoryId;
         public SwapLimits Limits;
 
         public SwapSettings(string connectionString)
@@ -28,16 +28,16 @@ namespace GoodsExchange
             {
                 connection.Open();
 
-                SqlCommand command = new SqlCommand("SELECT FirstValue, SecondValue, ThirdValue, DniDoCenStalych, Precyzja FROM SwapSettings WHERE Id = @Id", connection);
+                SqlCommand command = new SqlCommand("SELECT SourceWarehouseId, IssueCategoryId, ReceiptCategoryId, DniDoCenStalych, Precyzja FROM SwapSettings WHERE Id = @Id", connection);
                 command.Parameters.Add("@Id", SqlDbType.Int).Value = 1;
 
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
                     if (reader.Read())
                     {
-                        FirstValue = Convert.ToInt32(reader[0]);
-                        SecondValue = Convert.ToInt32(reader[1]);
-                        ThirdValue = Convert.ToInt32(reader[2]);
+                        SourceWarehouseId = Convert.ToInt32(reader[0]);
+                        IssueCategoryId = Convert.ToInt32(reader[1]);
+                        ReceiptCategoryId = Convert.ToInt32(reader[2]);
                         Limits.DniDoCenStalych = Convert.ToInt32(reader[3]);
                         Limits.Precision = Convert.ToInt32(reader[4]);
                     }
@@ -51,10 +51,10 @@ namespace GoodsExchange
             {
                 connection.Open();
 
-                SqlCommand command = new SqlCommand("UPDATE SwapSettings SET FirstValue = @FirstValue, SecondValue = @SecondValue, ThirdValue = @ThirdValue, DniDoCenStalych = @DniDoCenStalych WHERE Id = @Id", connection);
-                command.Parameters.Add("@FirstValue", SqlDbType.Int).Value = FirstValue;
-                command.Parameters.Add("@SecondValue", SqlDbType.Int).Value = SecondValue;
-                command.Parameters.Add("@ThirdValue", SqlDbType.Int).Value = ThirdValue;
+                SqlCommand command = new SqlCommand("UPDATE SwapSettings SET SourceWarehouseId = @SourceWarehouseId, IssueCategoryId = @IssueCategoryId, ReceiptCategoryId = @ReceiptCategoryId, DniDoCenStalych = @DniDoCenStalych WHERE Id = @Id", connection);
+                command.Parameters.Add("@SourceWarehouseId", SqlDbType.Int).Value = SourceWarehouseId;
+                command.Parameters.Add("@IssueCategoryId", SqlDbType.Int).Value = IssueCategoryId;
+                command.Parameters.Add("@ReceiptCategoryId", SqlDbType.Int).Value = ReceiptCategoryId;
                 command.Parameters.Add("@DniDoCenStalych", SqlDbType.Int).Value = Limits.DniDoCenStalych;
                 command.Parameters.Add("@Id", SqlDbType.Int).Value = 1;
                 command.ExecuteNonQuery();

@@ -4,7 +4,7 @@ namespace TORLANEX
 	{
 		private Warehouse.Integration.WarehouseService warehouseService;
 		private bool loadProductsEnabled;
-		private bool syncTargetWarehouse;
+		private bool syncTargetCategory;
 		private bool syncTargetNotes;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.MenuStrip menuStrip;
@@ -35,17 +35,17 @@ namespace TORLANEX
 		private System.Windows.Forms.TextBox targetIndexFilterTextBox;
 		private System.Windows.Forms.TextBox targetNameFilterTextBox;
 		private System.Windows.Forms.GroupBox quantityGroupBox;
-		private System.Windows.Forms.Label issueWarehouseLabel;
-		private System.Windows.Forms.ComboBox issueWarehouseComboBox;
-		private System.Windows.Forms.Label receiptWarehouseLabel;
-		private System.Windows.Forms.ComboBox receiptWarehouseComboBox;
-		private System.Windows.Forms.BindingSource issueWarehouseBindingSource;
-		private System.Windows.Forms.BindingSource receiptWarehouseBindingSource;
+		private System.Windows.Forms.Label issueCategoryLabel;
+		private System.Windows.Forms.ComboBox issueCategoryComboBox;
+		private System.Windows.Forms.Label receiptCategoryLabel;
+		private System.Windows.Forms.ComboBox receiptCategoryComboBox;
+		private System.Windows.Forms.BindingSource issueCategoryBindingSource;
+		private System.Windows.Forms.BindingSource receiptCategoryBindingSource;
 		private System.Windows.Forms.Label sourceFilterLabel;
 		private System.Windows.Forms.Label targetFilterLabel;
 		private System.Windows.Forms.ToolTip quantityToolTip;
 		private System.Windows.Forms.CheckBox sameNotesCheckBox;
-		private System.Windows.Forms.CheckBox sameWarehouseCheckBox;
+		private System.Windows.Forms.CheckBox sameCategoryCheckBox;
 		private System.Windows.Forms.TextBox issueNotesTextBox;
 		private System.Windows.Forms.Label documentsLabel;
 		private System.Windows.Forms.Label issueNotesLabel;

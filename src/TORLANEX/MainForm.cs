@@ -130,19 +130,19 @@ namespace TORLANEX
 			// A stored value of zero or less means nothing was saved. Product loading is switched
 			// off while the source warehouse is restored, so its SelectedIndexChanged does not
 			// load products before the column formats below are set.
-			if (swapSettings.FirstValue > 0)
+			if (swapSettings.SourceWarehouseId > 0)
 			{
 				this.loadProductsEnabled = false;
-				this.sourceWarehouseComboBox.SelectedValue = swapSettings.FirstValue;
+				this.sourceWarehouseComboBox.SelectedValue = swapSettings.SourceWarehouseId;
 				this.loadProductsEnabled = true;
 			}
-			if (swapSettings.SecondValue > 0)
+			if (swapSettings.IssueCategoryId > 0)
 			{
-				this.issueWarehouseComboBox.SelectedValue = swapSettings.SecondValue;
+				this.issueCategoryComboBox.SelectedValue = swapSettings.IssueCategoryId;
 			}
-			if (swapSettings.ThirdValue > 0)
+			if (swapSettings.ReceiptCategoryId > 0)
 			{
-				this.receiptWarehouseComboBox.SelectedValue = swapSettings.ThirdValue;
+				this.receiptCategoryComboBox.SelectedValue = swapSettings.ReceiptCategoryId;
 			}
 			// The stored precision is appended to the format prefix, so a precision of 3 gives the
 			// prefix followed by "3".
@@ -210,12 +210,12 @@ namespace TORLANEX
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(14258), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				if (this.issueWarehouseComboBox.SelectedValue == null)
+				if (this.issueCategoryComboBox.SelectedValue == null)
 				{
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(14306), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				if (this.receiptWarehouseComboBox.SelectedValue == null)
+				if (this.receiptCategoryComboBox.SelectedValue == null)
 				{
 					MessageBox.Show(Interop.NativeLoader.DecodeStringById(14398), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
@@ -286,7 +286,7 @@ namespace TORLANEX
 					string receiptNumber = "";
 					// The numbers of the created issue and receipt documents come back through the
 					// out parameters.
-					this.warehouseService.CreateWarehouseDocuments((int)this.sourceWarehouseComboBox.SelectedValue, sourceProductId, targetProductId, quantity, (int)this.issueWarehouseComboBox.SelectedValue, (int)this.receiptWarehouseComboBox.SelectedValue, this.issueNotesTextBox.Text, this.receiptNotesTextBox.Text, out issueNumber, out receiptNumber);
+					this.warehouseService.CreateWarehouseDocuments((int)this.sourceWarehouseComboBox.SelectedValue, sourceProductId, targetProductId, quantity, (int)this.issueCategoryComboBox.SelectedValue, (int)this.receiptCategoryComboBox.SelectedValue, this.issueNotesTextBox.Text, this.receiptNotesTextBox.Text, out issueNumber, out receiptNumber);
 					MessageBox.Show(string.Format(Interop.NativeLoader.DecodeStringById(15110), issueNumber, receiptNumber), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.RefreshProducts();
 					// The selection is restored by row position, not by product id. An index past
@@ -368,15 +368,15 @@ namespace TORLANEX
 					swapSettings.LoadValues();
 					if (this.sourceWarehouseComboBox.SelectedValue != null)
 					{
-						swapSettings.FirstValue = (int)this.sourceWarehouseComboBox.SelectedValue;
+						swapSettings.SourceWarehouseId = (int)this.sourceWarehouseComboBox.SelectedValue;
 					}
-					if (this.issueWarehouseComboBox.SelectedValue != null)
+					if (this.issueCategoryComboBox.SelectedValue != null)
 					{
-						swapSettings.SecondValue = (int)this.issueWarehouseComboBox.SelectedValue;
+						swapSettings.IssueCategoryId = (int)this.issueCategoryComboBox.SelectedValue;
 					}
-					if (this.receiptWarehouseComboBox.SelectedValue != null)
+					if (this.receiptCategoryComboBox.SelectedValue != null)
 					{
-						swapSettings.ThirdValue = (int)this.receiptWarehouseComboBox.SelectedValue;
+						swapSettings.ReceiptCategoryId = (int)this.receiptCategoryComboBox.SelectedValue;
 					}
 					swapSettings.SaveValues();
 				}
@@ -397,19 +397,19 @@ namespace TORLANEX
 			this.quantityToolTip.Hide(this.quantityTextBox);
 		}
 
-		private void sameWarehouseCheckBox_CheckedChanged(object sender, EventArgs e)
+		private void sameCategoryCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
-			if (this.sameWarehouseCheckBox.Checked)
+			if (this.sameCategoryCheckBox.Checked)
 			{
-				this.syncTargetWarehouse = true;
-				// The receipt warehouse is copied and locked. While the flag is set,
-				// issueWarehouseComboBox_SelectedIndexChanged keeps it in step.
-				this.receiptWarehouseComboBox.SelectedValue = this.issueWarehouseComboBox.SelectedValue;
-				this.receiptWarehouseComboBox.Enabled = false;
+				this.syncTargetCategory = true;
+				// The receipt category is copied and locked. While the flag is set,
+				// issueCategoryComboBox_SelectedIndexChanged keeps it in step.
+				this.receiptCategoryComboBox.SelectedValue = this.issueCategoryComboBox.SelectedValue;
+				this.receiptCategoryComboBox.Enabled = false;
 				return;
 			}
-			this.syncTargetWarehouse = false;
-			this.receiptWarehouseComboBox.Enabled = true;
+			this.syncTargetCategory = false;
+			this.receiptCategoryComboBox.Enabled = true;
 		}
 
 		private void sameNotesCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -427,16 +427,16 @@ namespace TORLANEX
 			this.receiptNotesTextBox.Enabled = true;
 		}
 
-		private void issueWarehouseComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		private void issueCategoryComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// SelectedValue is null while the list is being rebound.
-			if (this.issueWarehouseComboBox.SelectedValue == null)
+			if (this.issueCategoryComboBox.SelectedValue == null)
 			{
 				return;
 			}
-			if (this.syncTargetWarehouse)
+			if (this.syncTargetCategory)
 			{
-				this.receiptWarehouseComboBox.SelectedValue = this.issueWarehouseComboBox.SelectedValue;
+				this.receiptCategoryComboBox.SelectedValue = this.issueCategoryComboBox.SelectedValue;
 			}
 		}
 
@@ -547,26 +547,26 @@ namespace TORLANEX
 			this.sourceNameFilterTextBox = new System.Windows.Forms.TextBox();
 			this.issueNotesLabel = new System.Windows.Forms.Label();
 			this.issueNotesTextBox = new System.Windows.Forms.TextBox();
-			this.issueWarehouseLabel = new System.Windows.Forms.Label();
-			this.issueWarehouseComboBox = new System.Windows.Forms.ComboBox();
-			this.issueWarehouseBindingSource = new System.Windows.Forms.BindingSource(this.components);
+			this.issueCategoryLabel = new System.Windows.Forms.Label();
+			this.issueCategoryComboBox = new System.Windows.Forms.ComboBox();
+			this.issueCategoryBindingSource = new System.Windows.Forms.BindingSource(this.components);
 			this.targetProductsGroupBox = new System.Windows.Forms.GroupBox();
 			this.targetProductsPictureBox = new System.Windows.Forms.PictureBox();
 			this.targetFilterLabel = new System.Windows.Forms.Label();
 			this.targetIndexFilterTextBox = new System.Windows.Forms.TextBox();
 			this.targetNameFilterTextBox = new System.Windows.Forms.TextBox();
 			this.receiptNotesLabel = new System.Windows.Forms.Label();
-			this.receiptWarehouseLabel = new System.Windows.Forms.Label();
+			this.receiptCategoryLabel = new System.Windows.Forms.Label();
 			this.receiptNotesTextBox = new System.Windows.Forms.TextBox();
-			this.receiptWarehouseComboBox = new System.Windows.Forms.ComboBox();
-			this.receiptWarehouseBindingSource = new System.Windows.Forms.BindingSource(this.components);
+			this.receiptCategoryComboBox = new System.Windows.Forms.ComboBox();
+			this.receiptCategoryBindingSource = new System.Windows.Forms.BindingSource(this.components);
 			this.swapButton = new System.Windows.Forms.Button();
 			this.quantityTextBox = new System.Windows.Forms.TextBox();
 			this.clearFiltersLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.quantityGroupBox = new System.Windows.Forms.GroupBox();
 			this.quantityPictureBox = new System.Windows.Forms.PictureBox();
 			this.quantityToolTip = new System.Windows.Forms.ToolTip(this.components);
-			this.sameWarehouseCheckBox = new System.Windows.Forms.CheckBox();
+			this.sameCategoryCheckBox = new System.Windows.Forms.CheckBox();
 			this.sameNotesCheckBox = new System.Windows.Forms.CheckBox();
 			this.documentsLabel = new System.Windows.Forms.Label();
 			this.arrowPictureBox = new System.Windows.Forms.PictureBox();
@@ -586,10 +586,10 @@ namespace TORLANEX
 			((System.ComponentModel.ISupportInitialize)this.targetProductsBindingSource).BeginInit();
 			this.sourceProductsGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.sourceProductsPictureBox).BeginInit();
-			((System.ComponentModel.ISupportInitialize)this.issueWarehouseBindingSource).BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.issueCategoryBindingSource).BeginInit();
 			this.targetProductsGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.targetProductsPictureBox).BeginInit();
-			((System.ComponentModel.ISupportInitialize)this.receiptWarehouseBindingSource).BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.receiptCategoryBindingSource).BeginInit();
 			this.quantityGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.quantityPictureBox).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.arrowPictureBox).BeginInit();
@@ -929,26 +929,26 @@ namespace TORLANEX
 			this.issueNotesTextBox.Size = new System.Drawing.Size(300, 92);
 			this.issueNotesTextBox.TabIndex = 21;
 			this.issueNotesTextBox.TextChanged += new System.EventHandler(this.issueNotesTextBox_TextChanged);
-			this.issueWarehouseLabel.AutoSize = true;
-			this.issueWarehouseLabel.Location = new System.Drawing.Point(38, 20);
-			this.issueWarehouseLabel.Name = Interop.NativeLoader.DecodeStringById(18386);
-			this.issueWarehouseLabel.Size = new System.Drawing.Size(55, 13);
-			this.issueWarehouseLabel.TabIndex = 19;
-			this.issueWarehouseLabel.Text = Interop.NativeLoader.DecodeStringById(18402);
-			this.issueWarehouseComboBox.DataSource = this.issueWarehouseBindingSource;
-			this.issueWarehouseComboBox.DisplayMember = Interop.NativeLoader.DecodeStringById(18426);
-			this.issueWarehouseComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.issueWarehouseComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.issueWarehouseComboBox.FormattingEnabled = true;
-			this.issueWarehouseComboBox.Location = new System.Drawing.Point(99, 17);
-			this.issueWarehouseComboBox.Name = Interop.NativeLoader.DecodeStringById(18448);
-			this.issueWarehouseComboBox.Size = new System.Drawing.Size(300, 21);
-			this.issueWarehouseComboBox.TabIndex = 18;
-			this.issueWarehouseComboBox.ValueMember = Interop.NativeLoader.DecodeStringById(18476);
-			this.issueWarehouseComboBox.SelectedIndexChanged += new System.EventHandler(this.issueWarehouseComboBox_SelectedIndexChanged);
-			this.issueWarehouseBindingSource.AllowNew = true;
-			this.issueWarehouseBindingSource.DataMember = Interop.NativeLoader.DecodeStringById(18492);
-			this.issueWarehouseBindingSource.DataSource = this.dataSet;
+			this.issueCategoryLabel.AutoSize = true;
+			this.issueCategoryLabel.Location = new System.Drawing.Point(38, 20);
+			this.issueCategoryLabel.Name = Interop.NativeLoader.DecodeStringById(18386);
+			this.issueCategoryLabel.Size = new System.Drawing.Size(55, 13);
+			this.issueCategoryLabel.TabIndex = 19;
+			this.issueCategoryLabel.Text = Interop.NativeLoader.DecodeStringById(18402);
+			this.issueCategoryComboBox.DataSource = this.issueCategoryBindingSource;
+			this.issueCategoryComboBox.DisplayMember = Interop.NativeLoader.DecodeStringById(18426);
+			this.issueCategoryComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.issueCategoryComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.issueCategoryComboBox.FormattingEnabled = true;
+			this.issueCategoryComboBox.Location = new System.Drawing.Point(99, 17);
+			this.issueCategoryComboBox.Name = Interop.NativeLoader.DecodeStringById(18448);
+			this.issueCategoryComboBox.Size = new System.Drawing.Size(300, 21);
+			this.issueCategoryComboBox.TabIndex = 18;
+			this.issueCategoryComboBox.ValueMember = Interop.NativeLoader.DecodeStringById(18476);
+			this.issueCategoryComboBox.SelectedIndexChanged += new System.EventHandler(this.issueCategoryComboBox_SelectedIndexChanged);
+			this.issueCategoryBindingSource.AllowNew = true;
+			this.issueCategoryBindingSource.DataMember = Interop.NativeLoader.DecodeStringById(18492);
+			this.issueCategoryBindingSource.DataSource = this.dataSet;
 			this.targetProductsGroupBox.Controls.Add(this.targetProductsPictureBox);
 			this.targetProductsGroupBox.Controls.Add(this.targetFilterLabel);
 			this.targetProductsGroupBox.Controls.Add(this.targetIndexFilterTextBox);
@@ -992,30 +992,30 @@ namespace TORLANEX
 			this.receiptNotesLabel.Size = new System.Drawing.Size(40, 13);
 			this.receiptNotesLabel.TabIndex = 28;
 			this.receiptNotesLabel.Text = Interop.NativeLoader.DecodeStringById(18794);
-			this.receiptWarehouseLabel.AutoSize = true;
-			this.receiptWarehouseLabel.Location = new System.Drawing.Point(41, 19);
-			this.receiptWarehouseLabel.Name = Interop.NativeLoader.DecodeStringById(18810);
-			this.receiptWarehouseLabel.Size = new System.Drawing.Size(55, 13);
-			this.receiptWarehouseLabel.TabIndex = 26;
-			this.receiptWarehouseLabel.Text = Interop.NativeLoader.DecodeStringById(18826);
+			this.receiptCategoryLabel.AutoSize = true;
+			this.receiptCategoryLabel.Location = new System.Drawing.Point(41, 19);
+			this.receiptCategoryLabel.Name = Interop.NativeLoader.DecodeStringById(18810);
+			this.receiptCategoryLabel.Size = new System.Drawing.Size(55, 13);
+			this.receiptCategoryLabel.TabIndex = 26;
+			this.receiptCategoryLabel.Text = Interop.NativeLoader.DecodeStringById(18826);
 			this.receiptNotesTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.receiptNotesTextBox.Location = new System.Drawing.Point(102, 44);
 			this.receiptNotesTextBox.Multiline = true;
 			this.receiptNotesTextBox.Name = Interop.NativeLoader.DecodeStringById(18850);
 			this.receiptNotesTextBox.Size = new System.Drawing.Size(300, 92);
 			this.receiptNotesTextBox.TabIndex = 26;
-			this.receiptWarehouseComboBox.DataSource = this.receiptWarehouseBindingSource;
-			this.receiptWarehouseComboBox.DisplayMember = Interop.NativeLoader.DecodeStringById(18870);
-			this.receiptWarehouseComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.receiptWarehouseComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.receiptWarehouseComboBox.FormattingEnabled = true;
-			this.receiptWarehouseComboBox.Location = new System.Drawing.Point(102, 16);
-			this.receiptWarehouseComboBox.Name = Interop.NativeLoader.DecodeStringById(18892);
-			this.receiptWarehouseComboBox.Size = new System.Drawing.Size(300, 21);
-			this.receiptWarehouseComboBox.TabIndex = 25;
-			this.receiptWarehouseComboBox.ValueMember = Interop.NativeLoader.DecodeStringById(18920);
-			this.receiptWarehouseBindingSource.DataMember = Interop.NativeLoader.DecodeStringById(18936);
-			this.receiptWarehouseBindingSource.DataSource = this.dataSet;
+			this.receiptCategoryComboBox.DataSource = this.receiptCategoryBindingSource;
+			this.receiptCategoryComboBox.DisplayMember = Interop.NativeLoader.DecodeStringById(18870);
+			this.receiptCategoryComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.receiptCategoryComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.receiptCategoryComboBox.FormattingEnabled = true;
+			this.receiptCategoryComboBox.Location = new System.Drawing.Point(102, 16);
+			this.receiptCategoryComboBox.Name = Interop.NativeLoader.DecodeStringById(18892);
+			this.receiptCategoryComboBox.Size = new System.Drawing.Size(300, 21);
+			this.receiptCategoryComboBox.TabIndex = 25;
+			this.receiptCategoryComboBox.ValueMember = Interop.NativeLoader.DecodeStringById(18920);
+			this.receiptCategoryBindingSource.DataMember = Interop.NativeLoader.DecodeStringById(18936);
+			this.receiptCategoryBindingSource.DataSource = this.dataSet;
 			this.swapButton.Font = new System.Drawing.Font(Interop.NativeLoader.DecodeStringById(18958), 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
 			this.swapButton.Image = (System.Drawing.Image)componentResourceManager.GetObject(Interop.NativeLoader.DecodeStringById(19002));
 			this.swapButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1069,14 +1069,14 @@ namespace TORLANEX
 			this.quantityToolTip.IsBalloon = true;
 			this.quantityToolTip.ShowAlways = true;
 			this.quantityToolTip.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
-			this.sameWarehouseCheckBox.AutoSize = true;
-			this.sameWarehouseCheckBox.Location = new System.Drawing.Point(559, 534);
-			this.sameWarehouseCheckBox.Name = Interop.NativeLoader.DecodeStringById(19508);
-			this.sameWarehouseCheckBox.Size = new System.Drawing.Size(71, 17);
-			this.sameWarehouseCheckBox.TabIndex = 22;
-			this.sameWarehouseCheckBox.Text = Interop.NativeLoader.DecodeStringById(19546);
-			this.sameWarehouseCheckBox.UseVisualStyleBackColor = true;
-			this.sameWarehouseCheckBox.CheckedChanged += new System.EventHandler(this.sameWarehouseCheckBox_CheckedChanged);
+			this.sameCategoryCheckBox.AutoSize = true;
+			this.sameCategoryCheckBox.Location = new System.Drawing.Point(559, 534);
+			this.sameCategoryCheckBox.Name = Interop.NativeLoader.DecodeStringById(19508);
+			this.sameCategoryCheckBox.Size = new System.Drawing.Size(71, 17);
+			this.sameCategoryCheckBox.TabIndex = 22;
+			this.sameCategoryCheckBox.Text = Interop.NativeLoader.DecodeStringById(19546);
+			this.sameCategoryCheckBox.UseVisualStyleBackColor = true;
+			this.sameCategoryCheckBox.CheckedChanged += new System.EventHandler(this.sameCategoryCheckBox_CheckedChanged);
 			this.sameNotesCheckBox.AutoSize = true;
 			this.sameNotesCheckBox.Location = new System.Drawing.Point(559, 557);
 			this.sameNotesCheckBox.Name = Interop.NativeLoader.DecodeStringById(19568);
@@ -1103,8 +1103,8 @@ namespace TORLANEX
 			this.arrowPictureBox.TabStop = false;
 			this.issueGroupBox.Controls.Add(this.issuePictureBox);
 			this.issueGroupBox.Controls.Add(this.issueNotesTextBox);
-			this.issueGroupBox.Controls.Add(this.issueWarehouseComboBox);
-			this.issueGroupBox.Controls.Add(this.issueWarehouseLabel);
+			this.issueGroupBox.Controls.Add(this.issueCategoryComboBox);
+			this.issueGroupBox.Controls.Add(this.issueCategoryLabel);
 			this.issueGroupBox.Controls.Add(this.issueNotesLabel);
 			this.issueGroupBox.Location = new System.Drawing.Point(75, 496);
 			this.issueGroupBox.Name = Interop.NativeLoader.DecodeStringById(19804);
@@ -1122,8 +1122,8 @@ namespace TORLANEX
 			this.issuePictureBox.TabStop = false;
 			this.receiptGroupBox.Controls.Add(this.receiptPictureBox);
 			this.receiptGroupBox.Controls.Add(this.receiptNotesTextBox);
-			this.receiptGroupBox.Controls.Add(this.receiptWarehouseComboBox);
-			this.receiptGroupBox.Controls.Add(this.receiptWarehouseLabel);
+			this.receiptGroupBox.Controls.Add(this.receiptCategoryComboBox);
+			this.receiptGroupBox.Controls.Add(this.receiptCategoryLabel);
 			this.receiptGroupBox.Controls.Add(this.receiptNotesLabel);
 			this.receiptGroupBox.Location = new System.Drawing.Point(703, 496);
 			this.receiptGroupBox.Name = Interop.NativeLoader.DecodeStringById(19950);
@@ -1149,7 +1149,7 @@ namespace TORLANEX
 			base.Controls.Add(this.clearFiltersLinkLabel);
 			base.Controls.Add(this.sameNotesCheckBox);
 			base.Controls.Add(this.quantityGroupBox);
-			base.Controls.Add(this.sameWarehouseCheckBox);
+			base.Controls.Add(this.sameCategoryCheckBox);
 			base.Controls.Add(this.swapButton);
 			base.Controls.Add(this.targetProductsGroupBox);
 			base.Controls.Add(this.sourceProductsGroupBox);
@@ -1179,11 +1179,11 @@ namespace TORLANEX
 			this.sourceProductsGroupBox.ResumeLayout(false);
 			this.sourceProductsGroupBox.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.sourceProductsPictureBox).EndInit();
-			((System.ComponentModel.ISupportInitialize)this.issueWarehouseBindingSource).EndInit();
+			((System.ComponentModel.ISupportInitialize)this.issueCategoryBindingSource).EndInit();
 			this.targetProductsGroupBox.ResumeLayout(false);
 			this.targetProductsGroupBox.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.targetProductsPictureBox).EndInit();
-			((System.ComponentModel.ISupportInitialize)this.receiptWarehouseBindingSource).EndInit();
+			((System.ComponentModel.ISupportInitialize)this.receiptCategoryBindingSource).EndInit();
 			this.quantityGroupBox.ResumeLayout(false);
 			this.quantityGroupBox.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.quantityPictureBox).EndInit();

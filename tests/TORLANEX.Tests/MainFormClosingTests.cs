@@ -29,22 +29,22 @@ namespace TORLANEX.Tests
             config.SaveConfig();
             SwapSettings stored = new SwapSettings(server.ConnectionString);
             stored.LoadValues();
-            stored.FirstValue = 3;
+            stored.SourceWarehouseId = 3;
             stored.SaveValues();
 
             using (MainForm form = new MainForm())
             {
                 Choose(form, "sourceWarehouseComboBox");
-                Choose(form, "issueWarehouseComboBox", 8);
-                Choose(form, "receiptWarehouseComboBox", 9);
+                Choose(form, "issueCategoryComboBox", 8);
+                Choose(form, "receiptCategoryComboBox", 9);
                 Reflect.Call(form, "MainForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
 
             SwapSettings saved = new SwapSettings(server.ConnectionString);
             saved.LoadValues();
-            Assert.Equal(3, saved.FirstValue);
-            Assert.Equal(8, saved.SecondValue);
-            Assert.Equal(9, saved.ThirdValue);
+            Assert.Equal(3, saved.SourceWarehouseId);
+            Assert.Equal(8, saved.IssueCategoryId);
+            Assert.Equal(9, saved.ReceiptCategoryId);
         }
 
         // Stands in for the warehouse and category lists, which the hidden binding names keep from

@@ -49,12 +49,12 @@ namespace TORLANEX.Tests
                 Assert.Equal("drugie", receiptNotes.Text);
                 Assert.True(receiptNotes.Enabled);
 
-                CheckBox sameWarehouse = Reflect.Field<CheckBox>(form, "sameWarehouseCheckBox");
-                ComboBox receiptWarehouse = Reflect.Field<ComboBox>(form, "receiptWarehouseComboBox");
-                sameWarehouse.Checked = true;
-                Assert.False(receiptWarehouse.Enabled);
-                sameWarehouse.Checked = false;
-                Assert.True(receiptWarehouse.Enabled);
+                CheckBox sameCategory = Reflect.Field<CheckBox>(form, "sameCategoryCheckBox");
+                ComboBox receiptCategory = Reflect.Field<ComboBox>(form, "receiptCategoryComboBox");
+                sameCategory.Checked = true;
+                Assert.False(receiptCategory.Enabled);
+                sameCategory.Checked = false;
+                Assert.True(receiptCategory.Enabled);
             }
         }
 

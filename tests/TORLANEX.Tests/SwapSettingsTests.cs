@@ -17,19 +17,19 @@ namespace TORLANEX.Tests
         {
             SwapSettings first = new SwapSettings(server.ConnectionString);
             first.LoadValues();
-            Assert.True(first.FirstValue <= 0 && first.SecondValue <= 0 && first.ThirdValue <= 0);
+            Assert.True(first.SourceWarehouseId <= 0 && first.IssueCategoryId <= 0 && first.ReceiptCategoryId <= 0);
 
-            first.FirstValue = 4;
-            first.SecondValue = 5;
-            first.ThirdValue = 6;
+            first.SourceWarehouseId = 4;
+            first.IssueCategoryId = 5;
+            first.ReceiptCategoryId = 6;
             first.Limits.DniDoCenStalych = 3;
             first.SaveValues();
 
             SwapSettings second = new SwapSettings(server.ConnectionString);
             second.LoadValues();
-            Assert.Equal(4, second.FirstValue);
-            Assert.Equal(5, second.SecondValue);
-            Assert.Equal(6, second.ThirdValue);
+            Assert.Equal(4, second.SourceWarehouseId);
+            Assert.Equal(5, second.IssueCategoryId);
+            Assert.Equal(6, second.ReceiptCategoryId);
             Assert.Equal(3, second.Limits.DniDoCenStalych);
         }
     }
