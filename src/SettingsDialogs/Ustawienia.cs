@@ -536,15 +536,15 @@ namespace SettingsDialogs {
                 dsTORLANEX.BazaDanych.Clear();
                 BazaDanychDAdaptor.Fill(dsTORLANEX.BazaDanych);
                 ConfigStore konfiguracja = new ConfigStore();
-                // k stays 0 when the stored name is not found, and the combo then keeps its
+                // The id stays 0 when the stored name is not found, and the combo then keeps its
                 // default selection.
-                int k = 0;
+                int dbid = 0;
                 DataSet.BazaDanychRow[] BazaDanychRow = (DataSet.BazaDanychRow[])dsTORLANEX.BazaDanych.Select(String.Format(Interop.NativeLoader.DecodeStringById(2306), konfiguracja.Connection.BazaDanych));
                 if (BazaDanychRow.Length > 0)
-                    k = BazaDanychRow[0].dbid;
+                    dbid = BazaDanychRow[0].dbid;
 
-                if (k > 0)
-                    cbBazyDanych.SelectedValue = k;
+                if (dbid > 0)
+                    cbBazyDanych.SelectedValue = dbid;
 
                 cbBazyDanych.Enabled = true;
 

@@ -176,8 +176,8 @@ namespace Warehouse.Integration {
 		/// that issue in place.
 		/// </summary>
 		public void CreateWarehouseDocuments(int warehouseId, int sourceProductId, int targetProductId, decimal quantity, int issueCategoryId, int receiptCategoryId, string issueRemarks, string receiptRemarks, out string issueNumber, out string receiptNumber) {
-			issueNumber = ""; //przychód
-			receiptNumber = ""; //rozchód
+			issueNumber = ""; //rozchód
+			receiptNumber = ""; //przychód
 
 			// All checks run before any connection or document is made; both remarks must be
 			// non-null and at most 500 characters.
